@@ -12,9 +12,8 @@ public class SoundChanger : MonoBehaviour {
 	private void OnChange() {
 		//One more
 		curClipIndex++;
-		// Picks a random clip each time, so the same clip can repeat; an empty clips array throws
-		// here.
-		audio.clip = clips[Random.Range(0, clips.Length)];
+		// Takes the next clip, the first again after the last; an empty clips array throws here.
+		audio.clip = clips[curClipIndex % clips.Length];
 	}
 	
 	//Updates

@@ -6,13 +6,20 @@ using System.Diagnostics;
 public class DebugLog
 {
 	/// <summary>
-	/// Compiled out unless one of these symbols is defined; the body is empty, so log never outputs
-	/// anything.
+	/// Compiled out unless one of these symbols is defined.
 	/// </summary>
 	[Conditional("DEBUG_LEVEL_LOG")]
 	[Conditional("DEBUG_LEVEL_WARN")]
 	[Conditional("DEBUG_LEVEL_ERROR")]    
 	public static void log( object format, params object[] paramList ) {      
+		if ( format is string )
+		{
+			UnityEngine.Debug.Log( string.Format( format as string, paramList ) );
+		}
+		else
+		{
+			UnityEngine.Debug.Log( format );
+		}
 	}
 	
     /// <summary>

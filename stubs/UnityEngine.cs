@@ -152,14 +152,6 @@ namespace UnityEngine {
 		public static float timeScale = 1.0f;
 	}
 
-	public static class Random {
-		private static System.Random random = new System.Random();
-
-		public static int Range(int min, int max) {
-			return random.Next(min, max);
-		}
-	}
-
 	public static class Input {
 		//Set by the host for one frame
 		public static KeyCode down;

@@ -87,6 +87,13 @@ public class SceneTests {
 	}
 
 	[Fact]
+	public void ChangeMusicTakesTheNextClipAndWraps() {
+		Assert.EndsWith("playing menu music | music song2", Program.Step("PlayNew"));
+		Assert.EndsWith("music song3", Program.Step("PlayNew"));
+		Assert.EndsWith("music song1", Program.Step("PlayNew"));
+	}
+
+	[Fact]
 	public void RateUsAndNoAdsOpenTheStorePages() {
 		Program.Step("OnRateUs");
 		Program.Step("OnPurchuseNoAds");
