@@ -59,6 +59,7 @@ public class UIController : MonoBehaviour {
 		gameConroller.StartGame();
 		// StopMain runs before Play so menu and gameplay music never overlap.
 		SoundsController.instance.StopMain();
+		SoundsController.instance.pause.Stop();
 		SoundsController.instance.gameplay.Play();
 	}
 	
@@ -98,8 +99,7 @@ public class UIController : MonoBehaviour {
 		
 		//Music
 		SoundsController.instance.menu.Play();
-		// Menu and pause music are both played here without a stop first.
-		SoundsController.instance.pause.Play();
+		SoundsController.instance.pause.Stop();
 	}	
 	
 	//Start game
@@ -174,7 +174,7 @@ public class UIController : MonoBehaviour {
 		
 		//Music
 		SoundsController.instance.gameplay.Play();
-		SoundsController.instance.pause.Play();
+		SoundsController.instance.pause.Stop();
 	}
 	
 	//Leaderboar

@@ -52,17 +52,17 @@ public class SceneTests {
 	public void PauseResumeAndReplay() {
 		Program.Step("OnStartGame");
 		Assert.Equal("GAME_PLAY popup PAUSE | game PAUSED | timeScale 0 | volume 1 | playing pause | music song1", Program.Step("OnPause"));
-		Assert.Equal("GAME_PLAY | game PAUSED | timeScale 1 | volume 1 | playing gameplay pause | music song1", Program.Step("OnResumeGame", 1));
-		Assert.Equal("GAME_PLAY | game PLAYING | timeScale 1 | volume 1 | playing gameplay pause | music song1", Program.Step("OnResumeGame"));
+		Assert.Equal("GAME_PLAY | game PAUSED | timeScale 1 | volume 1 | playing gameplay | music song1", Program.Step("OnResumeGame", 1));
+		Assert.Equal("GAME_PLAY | game PLAYING | timeScale 1 | volume 1 | playing gameplay | music song1", Program.Step("OnResumeGame"));
 		Program.Step("OnPause");
-		Assert.Equal("GAME_PLAY | game PLAYING | timeScale 1 | volume 1 | playing gameplay pause | music song1", Program.Step("OnReplay", 0));
+		Assert.Equal("GAME_PLAY | game PLAYING | timeScale 1 | volume 1 | playing gameplay | music song1", Program.Step("OnReplay", 0));
 	}
 
 	[Fact]
 	public void BackToMenuFromPause() {
 		Program.Step("OnStartGame");
 		Program.Step("OnPause");
-		Assert.Equal("MAIN_MENU | game STOPPED | timeScale 1 | volume 1 | playing menu pause | music song1", Program.Step("OnBackToMenuFromPause"));
+		Assert.Equal("MAIN_MENU | game STOPPED | timeScale 1 | volume 1 | playing menu | music song1", Program.Step("OnBackToMenuFromPause"));
 	}
 
 	[Fact]
