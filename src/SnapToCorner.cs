@@ -16,11 +16,11 @@ public class SnapToCorner : MonoBehaviour {
 
 	//Initialization
 	private void Start () {
-		float height = Camera.main.orthographicSize;
+		float halfHeight = Camera.main.orthographicSize;
 
 		//Change position
 		if(aligh == AlignCorner.top_left)
-			transform.localPosition = new Vector3(height / Screen.height * Screen.width,-height,0.0f);
+			transform.localPosition = new Vector3(halfHeight / Screen.height * Screen.width,-halfHeight,0.0f);
 		else
 			Debug.LogWarning("Not completed script");
 	}
